@@ -1,0 +1,9 @@
+namespace silditaja
+{
+    public partial class lists
+    {
+        public lists()
+        {
+        }
+    }
+}
