@@ -107,5 +107,17 @@ namespace silditaja.Tests
         {
             Assert.Equal(new[] { "q", "x", "c", "y", "sh", "sh", "a" }, foneemid.foneemideks("õäöüšža").Select(f => f.foneem));
         }
+
+        [Fact]
+        public void SildistaKirjutabSildiIgaleFoneemile()
+        {
+            string fail = System.IO.Path.GetTempFileName();
+            sildid.Sildista("Kala ja maja on ilusad.", fail);
+            string[] read = System.IO.File.ReadAllLines(fail);
+            System.IO.File.Delete(fail);
+            Assert.Equal(18, read.Length);
+            Assert.Equal("k,ka,1,2,kala,S,17,1,,1,2,4,1,2,4,1,2,5,9,18", read[0]);
+            Assert.Equal("d,sad,0,3,ilusad,A,11,1,,1,3,6,4,7,14,4,2,5,9,18", read[17]);
+        }
     }
 }
