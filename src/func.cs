@@ -57,7 +57,7 @@ namespace silditaja
 
         public static String LeiaÜksik(String s)
         {
-            return s = (String)lists.Üksikud[s];
+            return s = (String)lists.Üksikud[s] ?? "";
         }
         /// <summary>
         /// Lowercases s, then joins the LeiaÜksik result for each character with single spaces.

@@ -18,6 +18,7 @@ namespace silditaja.Tests
         {
             Assert.Equal("Tere, maailm", lausungid.Lausesta(" Tere, maailm!? ")[0].lausung);
             Assert.Equal("võru linn, on ilus, väga", lausungid.Lausesta("Wõru (linn) on ilus; väga.")[0].lausung);
+            Assert.Equal("Cafe ja Senor, ärö", lausungid.Lausesta("Café ja Señor, Ærø")[0].lausung);
         }
 
         [Fact]
@@ -32,6 +33,7 @@ namespace silditaja.Tests
         public void SõnadeksTeebLühendiArvuJaAadressiSõnadeks()
         {
             Assert.Equal("doktor kakskümmend viis mari ät kool punkt ee ee", Sõnad("Dr 25 mari@kool.ee"));
+            Assert.Equal(new[] { "aa", "bee" }, sonad.sõnadeks("a ; b").Select(w => w.sõna).Where(w => w != ""));
             sonad.Sõna kool = sonad.sõnadeks("kool")[0];
             Assert.Equal(new[] { "S", "22", "3", "", "1" }, new[] { kool.liik, kool.tüüp, kool.välde, kool.palat, kool.rõhk });
         }
