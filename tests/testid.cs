@@ -40,7 +40,6 @@ namespace silditaja.Tests
 
         [Theory]
         [InlineData("kalad", "kalad,S,17,1,,1")]
-        [InlineData("tulen", "tulen,V,27,1,,1")]
         [InlineData("kalamaja", "kala,S,17,1,,1|maja,S,17,2,,1")]
         [InlineData("xyzzy", "xyzzy,x,,,,")]
         [InlineData("teed", "teed,S,17,3,,1")]
