@@ -8,11 +8,6 @@ namespace silditaja.Tests
 {
     public class testid
     {
-        static string Sõnad(string s)
-        {
-            return String.Join(" ", sonad.sõnadeks(s).Select(w => w.sõna));
-        }
-
         [Fact]
         public void LausestaPuhastabLause()
         {
@@ -32,7 +27,7 @@ namespace silditaja.Tests
         [Fact]
         public void SõnadeksTeebLühendiArvuJaAadressiSõnadeks()
         {
-            Assert.Equal("doktor kakskümmend viis mari ät kool punkt ee ee", Sõnad("Dr 25 mari@kool.ee"));
+            Assert.Equal("doktor kakskümmend viis mari ät kool punkt ee ee", String.Join(" ", sonad.sõnadeks("Dr 25 mari@kool.ee").Select(w => w.sõna)));
             Assert.Equal(new[] { "aa", "bee" }, sonad.sõnadeks("a ; b").Select(w => w.sõna).Where(w => w != ""));
             sonad.Sõna kool = sonad.sõnadeks("kool")[0];
             Assert.Equal(new[] { "S", "22", "3", "", "1" }, new[] { kool.liik, kool.tüüp, kool.välde, kool.palat, kool.rõhk });
