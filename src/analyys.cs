@@ -40,7 +40,7 @@ namespace silditaja
                     neg = false;
                 }
             }
-            string TestSõne = esimene_pool.Substring(esimene_pool.Length - dl, dl);
+            string TestSõne = esimene_pool.Substring(System.Math.Max(esimene_pool.Length - dl, 0));
             if (neg) {//positiivsed tingimused
                 if (tingimus == "") {
                     r = true;
@@ -69,7 +69,7 @@ namespace silditaja
                         r = true;
                     }
                 }
-            } else if (tingimus != TestSõne) {//negatiivsed tingimused
+            } else if ((tingimus != TestSõne) && !EelTingimusKõlbab(esimene_pool, tingimus)) {//negatiivsed tingimused
                 r = true;
             }
             return r;
@@ -187,6 +187,9 @@ namespace silditaja
                         TulemusteNimekiri = Analüüsi(esimene_pool, esimene_pool.Length);
                         TulemusteNimekiri2 = Analüüsi(teine_pool, teine_pool.Length);
                     }
+                }
+                if(TulemusteNimekiri2.Count == 0) {
+                    TulemusteNimekiri.Clear();
                 }
             }
             if(TulemusteNimekiri.Count > 0) {

@@ -91,9 +91,13 @@ namespace silditaja
                 else if (func.RE(ss, @"^[\[\{\(]")) //kui ss on sulgAlusga
                 {
                     ss = ss.Remove(0, 1);
-                    res.Add(new Fraas(fraas, 0, 0, 0, 0, null));
+                    if (fraas.Length > 0)
+                    {
+                        res.Add(new Fraas(fraas, 0, 0, 0, 0, null));
+                    }
                     res.Add(new Fraas("sulgudes", 0, 0, 0, 0, null));
                     fraas = ss + func.tühik;
+                    fraasis = 0;
                 }
 
                 else

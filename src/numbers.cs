@@ -199,7 +199,7 @@ namespace silditaja
                     s = "üks miljon " + s2;
                 } else { 
                     if (järg > 0) {
-                        s = numbers.Sajad(s, 0, 2) + " miljonis " + s2;
+                        s = numbers.Sajad(s, 0, 2) + " miljoni " + s2;
                     } else {
                         s = numbers.Sajad(s, 0, järg) + " miljonit " + s2;
                     }
@@ -227,7 +227,7 @@ namespace silditaja
                     s = "üks miljard " + s2;
                 } else { 
                     if (järg > 0) {
-                        s = numbers.Sajad(s, 0, 2) + " miljardis " + s2;
+                        s = numbers.Sajad(s, 0, 2) + " miljardi " + s2;
                     } else {
                         s = numbers.Sajad(s, 0, järg) + " miljardit " + s2;
                     }

@@ -46,7 +46,7 @@ namespace silditaja {
                 string l = Lühend(s);
                 if (l != null) {
                     s = l;
-                } else if (pikkus == 1) {//ei ole lühend, aga väga lühike
+                } else if ((pikkus == 1) && !func.OnNumber(s)) {//ei ole lühend, aga väga lühike
                     s = func.LeiaÜksik(s);
                 } else if (func.RE(s, "^" + func.VäikeTähed + "+$")) {
                     if (!func.RE(s, ".*[aeiouõäöüAEIOUÕÄÖÜ].*")) {
@@ -75,7 +75,7 @@ namespace silditaja {
                     s = s.Replace(".", " . ");
                     s = s.Replace("/", " / ");
                     s = s.Replace("www", "vee vee vee");
-                    s = s.Replace(". ee", "ee ee");
+                    s = System.Text.RegularExpressions.Regex.Replace(s, "\\. ee\\b", "ee ee");
                 } else { 
                     s = func.LaseÕhku(s); 
                 }
@@ -91,7 +91,7 @@ namespace silditaja {
                             sonad.Add(sona);
                         }
                     }
-                } else {
+                } else if (s != "") {
                     sonad.Add(s);
                 }
             }

@@ -28,7 +28,8 @@ namespace silditaja.Tests
         public void SõnadeksTeebLühendiArvuJaAadressiSõnadeks()
         {
             Assert.Equal("doktor kakskümmend viis mari ät kool punkt ee ee", String.Join(" ", sonad.sõnadeks("Dr 25 mari@kool.ee").Select(w => w.sõna)));
-            Assert.Equal(new[] { "aa", "bee" }, sonad.sõnadeks("a ; b").Select(w => w.sõna).Where(w => w != ""));
+            Assert.Equal(new[] { "aa", "bee" }, sonad.sõnadeks("a ; b").Select(w => w.sõna));
+            Assert.Equal("kakskümmend viis tuhat ja viis tuhat", String.Join(" ", sonad.sõnadeks("25 000 ja 5 000").Select(w => w.sõna)));
             sonad.Sõna kool = sonad.sõnadeks("kool")[0];
             Assert.Equal(new[] { "S", "22", "3", "", "1" }, new[] { kool.liik, kool.tüüp, kool.välde, kool.palat, kool.rõhk });
         }
@@ -38,6 +39,7 @@ namespace silditaja.Tests
         [InlineData("kalamaja", "kala,S,17,1,,1|maja,S,17,2,,1")]
         [InlineData("xyzzy", "xyzzy,x,,,,")]
         [InlineData("teed", "teed,S,17,3,,1")]
+        [InlineData("kalaxy", "kalaxy,x,,,,")]
         public void VormistaSõnaLeiabTüveJaLõpu(string sõna, string oodatud)
         {
             Assert.Equal(oodatud, analyys.VormistaSõna(sõna));
@@ -65,6 +67,8 @@ namespace silditaja.Tests
         [InlineData("punane", "ne", true)]
         [InlineData("kala", "-e", true)]
         [InlineData("kale", "-e", false)]
+        [InlineData("kala", "-W", false)]
+        [InlineData("ta", "ike", false)]
         public void EelTingimusKõlbab(string tüvi, string tingimus, bool oodatud)
         {
             Assert.Equal(oodatud, analyys.EelTingimusKõlbab(tüvi, tingimus));
