@@ -54,11 +54,11 @@ namespace silditaja
 		private static System.Collections.SortedList GetTyved()
 		{
 			System.Collections.SortedList tyved = new System.Collections.SortedList();
-			return tyved_p1(tyved);
+			return LisaTyved(tyved);
 		}
 
 		// Väärtus: "liik,kood,välde,palat,rõhk", mitu analüüsi märgiga "|" eraldatud.
-		private static System.Collections.SortedList tyved_p1(System.Collections.SortedList tyved)
+		private static System.Collections.SortedList LisaTyved(System.Collections.SortedList tyved)
 		{
 			tyved.Add("aitäh", "I,0,3,,2");
 			tyved.Add("ela", "V,27,1,,1");
