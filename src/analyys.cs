@@ -13,7 +13,7 @@ namespace silditaja
         /// näiteks "tere,S|tervitus,S"</returns>
         public static string OtsiTüve(string s)
         {
-            return s = (string)lists.tyved[s];
+            return (string)lists.tyved[s];
         }
 
         /// <summary>

@@ -6,8 +6,6 @@ using System.Text.RegularExpressions;
 
 namespace silditaja
 {
-    #region regra
-
     public class func
     {
         public static String tähed = "[a-zõäöüšžA-ZÕÄÖÜŠŽ]";
@@ -57,7 +55,7 @@ namespace silditaja
 
         public static String LeiaÜksik(String s)
         {
-            return s = (String)lists.Üksikud[s] ?? "";
+            return (String)lists.Üksikud[s] ?? "";
         }
         /// <summary>
         /// Lowercases s, then joins the LeiaÜksik result for each character with single spaces.
@@ -191,5 +189,4 @@ namespace silditaja
         }
 
     }
-    #endregion
 }

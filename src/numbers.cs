@@ -9,7 +9,7 @@ namespace silditaja
         /// <returns>Numbri sõnaline vorm tabelist Järg1</returns>
         public static string LeiaJärg1(string s)
         {
-            return s = (string)lists.Järg1[s];
+            return (string)lists.Järg1[s];
         }
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace silditaja
         /// <returns>Numbri sõnaline vorm tabelist Järg2</returns>
         public static string LeiaJärg2(string s)
         {
-            return s = (string)lists.Järg2[s];
+            return (string)lists.Järg2[s];
         }
 
         /// <summary>

@@ -182,7 +182,7 @@ namespace silditaja {
 
         public static string Lühend(string s)
         {
-            return s = (string)sonad.lühendid[s];
+            return (string)sonad.lühendid[s];
         }
     }
 }
