@@ -9,8 +9,8 @@ namespace silditaja
         /// Leiab etteantud sõnale kõik võimalikud tüved
         /// </summary>
         /// <param name="s">Otsitav sõna</param>
-        /// <returns>sõne formaatis XXXXX, mis koosneb alamsõnedest, mis on eraldatud märgiga "|", 
-        /// näiteks "tere,S|tervitus,S"</returns>
+        /// <returns>sõne formaatis "liik,kood,välde,palat,rõhk", mis koosneb alamsõnedest, mis on eraldatud märgiga "|", 
+        /// näiteks "S,17,3,,1|V,27,3,,1"</returns>
         public static string OtsiTüve(string s)
         {
             return (string)lists.tyved[s];
@@ -32,16 +32,16 @@ namespace silditaja
             string[] E = {"a","e","u"};
             string[] w = {"a","e","i","o","u","õ","ä","ö","ü","y"};
             int dl = tingimus.Length;
-            bool neg = true;
+            bool positiivne = true;
             if (dl > 0) {
                 if (tingimus.Substring(0, 1) == "-") {
                     dl--;
                     tingimus = tingimus.Substring(1, dl);
-                    neg = false;
+                    positiivne = false;
                 }
             }
             string TestSõne = esimene_pool.Substring(System.Math.Max(esimene_pool.Length - dl, 0));
-            if (neg) {//positiivsed tingimused
+            if (positiivne) {//positiivsed tingimused
                 if (tingimus == "") {
                     r = true;
                 } else if (tingimus == "A") {
@@ -110,9 +110,9 @@ namespace silditaja
                 }
                 j = lists.formatiiv.IndexOf(teine_pool, j + 1);
                 if (j > -1) {//lõpp leiti formatiivide nimekirjast
-                    string kooodid = lists.koodid[j];
-                    string[] kooodid_arr = kooodid.Split(' ');
-                    if (kooodid_arr.Contains(kood)) {//lõpp ja sõnaliigi kood olid nimekirjas koos
+                    string koodid = lists.koodid[j];
+                    string[] koodid_arr = koodid.Split(' ');
+                    if (koodid_arr.Contains(kood)) {//lõpp ja sõnaliigi kood olid nimekirjas koos
                         bool järg = JärelTingimusKõlbab(sonaliik, lists.jareltingimus[j]);
                         bool eel = EelTingimusKõlbab(esimene_pool, lists.eeltingimus[j]);
                         if (järg) {
