@@ -64,11 +64,11 @@ namespace silditaja
             // Estonian letters.
             String tavalised = @"[a-zõäöüšžA-ZÕÄÖÜŠŽ0-9 \.,\\]";
             String sulud = @"[}\])]";
-            String gravis = @"[ÀÁÂÃàáâã]";
-            String gravis2 = @"[ÈÉÊËèéêë]";
-            String gravis3 =  @"[ÌÍÎÏŸÝìíîïÿý]";
-            String gravis4 = @"[ÒÓÔÅòóôå]";
-            String gravis5 = @"[ÙÚÛùúû]";
+            String A = @"[ÀÁÂÃàáâã]";
+            String E = @"[ÈÉÊËèéêë]";
+            String I = @"[ÌÍÎÏŸÝìíîïÿý]";
+            String O = @"[ÒÓÔÅòóôå]";
+            String U = @"[ÙÚÛùúû]";
             String Ä = @"[æÆ]";
             String Ö = @"[ØŒøœ]";
             String Ññ = @"[ñÑ]";
@@ -101,23 +101,23 @@ namespace silditaja
                 {
                     res += func.LeiaÜksik(c);
                 }
-                else if(func.RE(c, gravis))
+                else if(func.RE(c, A))
                 {
                     res += "a";
                 }
-                else if(func.RE(c, gravis2))
+                else if(func.RE(c, E))
                 {
                     res += "e";
                 }
-                else if(func.RE(c, gravis3))
+                else if(func.RE(c, I))
                 {
                     res += "i";
                 }
-                else if(func.RE(c, gravis4))
+                else if(func.RE(c, O))
                 {
                     res += "o";
                 }
-                else if(func.RE(c, gravis5))
+                else if(func.RE(c, U))
                 {
                     res += "u";
                 }
