@@ -61,7 +61,7 @@ namespace silditaja
                         fraas = fraas + ss + func.tühik;
                     }
                 }
-                else if(func.RE(ss, @"^[\[\{\(]"+func.tähed+ @"+[]})]$")) // kui ss on sulguAlusUlgu
+                else if(func.RE(ss, @"^[\[\{\(]"+func.tähed+ @"+[]})]$")) // kui ss on tervenisti sulgudes
                 {
                     ss = ss.Remove(pikkus-1);
                     ss = ss.Remove(0, 1);
@@ -74,7 +74,7 @@ namespace silditaja
                     fraas = "";
                     fraasis = 0;
                 }
-                else if (func.RE(ss, "^" + func.tähed + "+[]},;:})]$")) //kui ss on pUlguguga ja punkt Ulgugaga
+                else if (func.RE(ss, "^" + func.tähed + "+[]},;:})]$")) //kui ss lõpeb sulu või kirjavahemärgiga
                 {
                     ss = ss.Remove(pikkus-1);
                     if ((fraasis >= samm) || (lause_ndx == 1))
@@ -88,7 +88,7 @@ namespace silditaja
                         fraas = fraas + ss + func.tühik;
                     }
                 }
-                else if (func.RE(ss, @"^[\[\{\(]")) //kui ss on sulgAlusga
+                else if (func.RE(ss, @"^[\[\{\(]")) //kui ss algab suluga
                 {
                     ss = ss.Remove(0, 1);
                     if (fraas.Length > 0)
